@@ -1,0 +1,71 @@
+// The start: plays the engine's part. Loads the Splash scene, then reads commands, one a line.
+using System;
+using System.Globalization;
+using System.Linq;
+using UnityEngine;
+
+public static class Player
+{
+	public static void Main()
+	{
+		Scenes.Register();
+		Engine.Load("Splash");
+		string line;
+		while ((line = Console.ReadLine()) != null && Command(line)) { }
+	}
+
+	static float Number(string s) { return float.Parse(s, CultureInfo.InvariantCulture); }
+
+	/// <summary>Runs one command; false on quit.</summary>
+	public static bool Command(string line)
+	{
+		string[] w = line.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+		if (w.Length == 0) return true;
+		try
+		{
+			switch (w[0])
+			{
+				case "quit": return false;
+				case "wait": Engine.Run(Number(w[1])); return true;
+				case "tilt": Engine.Tilt(Number(w[1])); return true;
+				case "back": Engine.Key(KeyCode.Escape); Engine.Frame(); return true;
+				case "show": Show(); return true;
+				case "tap": case "hold": case "drag": break;
+				default: Console.WriteLine("unknown command: " + w[0]); return true;
+			}
+			GameObject g = Engine.Find(w[1]);
+			if (g == null || g.guiTexture == null) { Console.WriteLine("no active object to touch: " + w[1]); return true; }
+			Rect r = g.guiTexture.GetScreenRect();
+			var at = new Vector2(r.x + r.width / 2, r.y + r.height / 2);
+			Engine.Touch(at, TouchPhase.Began);
+			Engine.Frame();
+			if (w[0] == "hold")
+				for (int i = (int)Math.Round(Number(w[2]) / Engine.Step); i > 0; i--) { Engine.Touch(at, TouchPhase.Stationary); Engine.Frame(); }
+			if (w[0] == "drag")
+			{
+				at = new Vector2(at.x, Number(w[2]) * Screen.height);
+				Engine.Touch(at, TouchPhase.Moved);
+				Engine.Frame();
+			}
+			Engine.Touch(at, TouchPhase.Ended);
+			Engine.Frame();
+		}
+		catch (Exception e) when (e is IndexOutOfRangeException || e is FormatException)
+		{
+			Console.WriteLine("bad command: " + line);
+		}
+		return true;
+	}
+
+	static void Show()
+	{
+		Console.WriteLine("scene: " + Application.loadedLevelName);
+		Camera cam = Camera.main;
+		MenuDisabler menus = cam == null ? null : cam.GetComponent<MenuDisabler>();
+		if (menus != null) Console.WriteLine("menu: " + menus.current_menu);
+		foreach (GameObject g in Engine.Objects.Where(o => o.guiText != null && o.guiText.enabled))
+			Console.WriteLine("text " + g.name + ": " + g.guiText.text.Replace("\n", "\\n"));
+		foreach (string label in Engine.Labels) Console.WriteLine("label: " + label);
+		foreach (var p in PlayerPrefs.All) Console.WriteLine("pref " + p.Key + ": " + p.Value);
+	}
+}
