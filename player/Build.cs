@@ -56,6 +56,9 @@ static class Build
 		foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
 		{
 			if (!typeof(UnityEngine.Object).IsAssignableFrom(f.FieldType) || (UnityEngine.Object)f.GetValue(c)) continue;
+			if (f.FieldType == typeof(Sprite)) f.SetValue(c, Blank());
+			if (f.FieldType == typeof(Texture2D)) f.SetValue(c, Blank().texture);
+			if (f.FieldType == typeof(AudioClip)) f.SetValue(c, new AudioClip());
 			string name;
 			GameObject g = Named(alias.TryGetValue(f.Name, out name) ? name : f.Name);
 			if (g == null) continue;

@@ -2,7 +2,7 @@
 using UnityEngine;
 using static Build;
 
-public static class Scenes
+public static partial class Scenes
 {
 	public static void Register()
 	{
@@ -39,11 +39,6 @@ public static class Scenes
 		Add<BoxCollider2D>(piece);
 		Wire(Add<splash_animation>(piece), "logo_object", "logo").drop_fx = new AudioClip();
 		Add<asdsada>(piece);
-	}
-
-	static void MainMenu()
-	{
-		Camera();
 	}
 
 	static void Game()

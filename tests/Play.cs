@@ -31,5 +31,16 @@ public abstract class Play : IDisposable
 		foreach (string c in commands) Player.Command(c);
 	}
 
+	/// <summary>Saves the given settings, then opens the scene and lets it settle for a second.</summary>
+	protected static void Open(string scene, params (string key, int value)[] prefs)
+	{
+		foreach (var p in prefs) PlayerPrefs.SetInt(p.key, p.value);
+		Engine.Load(scene);
+		Do("wait 1");
+	}
+
+	protected static int Menu { get { return Camera.main.GetComponent<MenuDisabler>().current_menu; } }
+	protected static GameObject Find(string name) { return Engine.Find(name); }
+
 	public void Dispose() { File.Delete(prefs); }
 }

@@ -20,10 +20,11 @@ public class SplashTests : Play
 		Assert.Equal("MainMenu", Application.loadedLevelName);
 		Assert.Equal(1, lines.Count(l => l == "scene: MainMenu"));
 
+		int played = PlayerPrefs.GetInt("#Played");
 		Restart();
 		Engine.Load("Splash");
 		Do("wait 0.1");
-		Assert.Equal(2, PlayerPrefs.GetInt("#Played"));
+		Assert.Equal(played + 1, PlayerPrefs.GetInt("#Played"));
 	}
 
 	[Fact]
