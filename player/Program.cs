@@ -37,6 +37,7 @@ public static class Player
 			if (g == null || g.guiTexture == null) { Console.WriteLine("no active object to touch: " + w[1]); return true; }
 			Rect r = g.guiTexture.GetScreenRect();
 			var at = new Vector2(r.x + r.width / 2, r.y + r.height / 2);
+			if (at.x < 0 || at.x > Screen.width || at.y < 0 || at.y > Screen.height) { Console.WriteLine("not on the screen: " + w[1]); return true; }
 			Engine.Touch(at, TouchPhase.Began);
 			Engine.Frame();
 			if (w[0] == "hold")

@@ -79,7 +79,7 @@ public class VungleManager : MonoBehaviour {
 	
 	void onVideoViewEvent( double watched, double length )
 	{		
-		
+		user_didwatch = watched == length;
 	}
 	
 

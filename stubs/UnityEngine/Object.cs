@@ -92,6 +92,7 @@ namespace UnityEngine
 		}
 
 		public T GetComponent<T>() where T : class { return components.OfType<T>().FirstOrDefault(); }
+		public T[] GetComponents<T>() where T : class { return components.OfType<T>().ToArray(); }
 
 		public T AddComponent<T>() where T : Component, new()
 		{
