@@ -33,11 +33,11 @@ public static class Player
 				case "tap": case "hold": case "drag": break;
 				default: Console.WriteLine("unknown command: " + w[0]); return true;
 			}
-			GameObject g = Engine.Find(w[1]);
-			if (g == null || g.guiTexture == null) { Console.WriteLine("no active object to touch: " + w[1]); return true; }
-			Rect r = g.guiTexture.GetScreenRect();
-			var at = new Vector2(r.x + r.width / 2, r.y + r.height / 2);
-			if (at.x < 0 || at.x > Screen.width || at.y < 0 || at.y > Screen.height) { Console.WriteLine("not on the screen: " + w[1]); return true; }
+			GameObject g = null;
+			Vector2 at = default(Vector2);
+			foreach (GameObject o in Engine.Objects.Where(o => o.name == w[1]))
+				if (OnScreen(o, out at)) { g = o; break; }
+			if (g == null) { Console.WriteLine((Engine.Find(w[1]) == null ? "no active object to touch: " : "not on the screen: ") + w[1]); return true; }
 			Engine.Touch(at, TouchPhase.Began);
 			Engine.Frame();
 			if (w[0] == "hold")
@@ -56,6 +56,20 @@ public static class Player
 			Console.WriteLine("bad command: " + line);
 		}
 		return true;
+	}
+
+	/// <summary>The centre of the object's GUITexture, or of its GUI-drawn sprite, in screen pixels.</summary>
+	static bool OnScreen(GameObject g, out Vector2 at)
+	{
+		Sprite2D sprite = g.GetComponent<Sprite2D>();
+		if (g.guiTexture != null)
+		{
+			Rect r = g.guiTexture.GetScreenRect();
+			at = new Vector2(r.x + r.width / 2, r.y + r.height / 2);
+		}
+		else if (sprite != null) at = new Vector2(sprite.x + sprite.width / 2, Screen.height - sprite.y - sprite.height / 2);
+		else { at = default(Vector2); return false; }
+		return at.x >= 0 && at.x <= Screen.width && at.y >= 0 && at.y <= Screen.height;
 	}
 
 	static void Show()

@@ -40,9 +40,4 @@ public static partial class Scenes
 		Wire(Add<splash_animation>(piece), "logo_object", "logo").drop_fx = new AudioClip();
 		Add<asdsada>(piece);
 	}
-
-	static void Game()
-	{
-		Camera();
-	}
 }

@@ -456,13 +456,14 @@ public class MainGameScript : MonoBehaviour
 	  camera_control = Camera.main.gameObject.GetComponent<CameraControl>();
 	  camerashake_script = Camera.main.GetComponent<CameraShake>();
 
-     // 0 counts as accelerometer, so a key that was never set gives tilt control.
+     // 0 counts as accelerometer, so a key that was never set gives tilt control; -1 gives the
+     // screen buttons.
      if(PlayerPrefs.GetInt("GameControls") == 1 || PlayerPrefs.GetInt("GameControls") == 0)
 	  {
 	   shipcontrol_script.accelerometer_conrols = true;
 	   shipcontrol_script.button_controls = false;
 	   }
-	   else if(PlayerPrefs.GetInt("GameControls") == 1)
+	   else if(PlayerPrefs.GetInt("GameControls") == -1)
 	   {
 	   shipcontrol_script.accelerometer_conrols = false;
 	   shipcontrol_script.button_controls = true;
