@@ -33,7 +33,7 @@ namespace UnityEngine
 			clone.name = source.name + "(Clone)";
 			clone.transform.position = position;
 			clone.transform.rotation = rotation;
-			Engine.Wake(clone);
+			if (!Engine.building) Engine.Wake(clone);
 			return original is Component ? (Object)map[original] : clone;
 		}
 

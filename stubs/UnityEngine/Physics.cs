@@ -35,6 +35,9 @@ namespace UnityEngine
 
 	public class Collider2D : Behaviour
 	{
+		static int count;
+		internal int id = ++count;
+		internal override void CopyState() { id = ++count; }
 		public bool isTrigger;
 		public Rigidbody2D attachedRigidbody
 		{
@@ -85,6 +88,14 @@ namespace UnityEngine
 			return a.min.x < b.max.x && b.min.x < a.max.x && a.min.y < b.max.y && b.min.y < a.max.y;
 		}
 
+		/// <summary>A contact message goes to the collider's object and to its body's object.</summary>
+		static void Notify(Collider2D self, string method, object other)
+		{
+			Rigidbody2D body = self.attachedRigidbody;
+			Engine.Send(self.gameObject, method, other);
+			if (body != null && body.gameObject != self.gameObject) Engine.Send(body.gameObject, method, other);
+		}
+
 		internal static void Simulate()
 		{
 			foreach (Rigidbody2D body in Engine.Live<Rigidbody2D>()) body.Integrate(Time.deltaTime);
@@ -95,27 +106,27 @@ namespace UnityEngine
 				{
 					Collider2D a = all[i], b = all[j];
 					if ((a.attachedRigidbody == null && b.attachedRigidbody == null) || a.attachedRigidbody == b.attachedRigidbody) continue;
-					if (Overlap(a.Box(), b.Box())) now.Add(new KeyValuePair<Collider2D, Collider2D>(a, b));
+					if (Overlap(a.Box(), b.Box())) now.Add(a.id < b.id ? new KeyValuePair<Collider2D, Collider2D>(a, b) : new KeyValuePair<Collider2D, Collider2D>(b, a));
 				}
 			foreach (var pair in now.Where(p => !contacts.Contains(p)).ToList())
 			{
 				Collider2D a = pair.Key, b = pair.Value;
 				if (a.isTrigger || b.isTrigger)
 				{
-					Engine.Send(a.gameObject, "OnTriggerEnter2D", b);
-					Engine.Send(b.gameObject, "OnTriggerEnter2D", a);
+					Notify(a, "OnTriggerEnter2D", b);
+					Notify(b, "OnTriggerEnter2D", a);
 				}
 				else
 				{
-					Engine.Send(a.gameObject, "OnCollisionEnter2D", new Collision2D { collider = b });
-					Engine.Send(b.gameObject, "OnCollisionEnter2D", new Collision2D { collider = a });
+					Notify(a, "OnCollisionEnter2D", new Collision2D { collider = b });
+					Notify(b, "OnCollisionEnter2D", new Collision2D { collider = a });
 				}
 			}
 			foreach (var pair in contacts.Where(p => !now.Contains(p)).ToList())
 				if (pair.Key.isTrigger || pair.Value.isTrigger)
 				{
-					Engine.Send(pair.Key.gameObject, "OnTriggerExit2D", pair.Value);
-					Engine.Send(pair.Value.gameObject, "OnTriggerExit2D", pair.Key);
+					Notify(pair.Key, "OnTriggerExit2D", pair.Value);
+					Notify(pair.Value, "OnTriggerExit2D", pair.Key);
 				}
 			contacts.Clear();
 			contacts.UnionWith(now);
