@@ -73,4 +73,103 @@ public class WorldTests : Play
 		Assert.True(wave.transform.GetChild(1).gameObject.activeSelf);
 		Assert.False(wave.transform.GetChild(2).gameObject.activeSelf);
 	}
+
+	[Fact]
+	public void Obstacles_cross_come_back_with_a_danger_sign_and_cost_health_when_hit()
+	{
+		Launch();
+		Do("wait 5");
+		Assert.Contains(Engine.Objects, g => g.name == "dangersign_prefab(Clone)");
+
+		GameObject wave = Engine.Objects.First(g => g.tag == "enemy_object");
+		wave.transform.GetChild(1).gameObject.SetActive(true);
+		GameObject helicopter = wave.transform.GetChild(1).GetChild(0).gameObject;
+		Do("wait 0.02");
+		Ship.transform.position = helicopter.transform.position;
+		Do("wait 0.02");
+		Assert.Equal(25, Gauges.health_needle.currentValue, 3);
+		Assert.False(helicopter.activeSelf);
+		Assert.Contains(Engine.Objects, g => g.name == "explosion_prefab(Clone)");
+
+		GameObject bird = wave.transform.GetChild(0).GetChild(0).gameObject;
+		Ship.transform.position = bird.transform.position;
+		Do("wait 0.02");
+		Assert.Equal(45, Gauges.health_needle.currentValue, 3);
+		Assert.True(bird.activeSelf);
+		Assert.Equal(0.5f, bird.rigidbody2D.gravityScale);
+		Assert.False(bird.GetComponent<PolygonCollider2D>().enabled);
+	}
+
+	[Fact]
+	public void Spawners_place_and_push_enemies_and_replace_birds_that_leave()
+	{
+		Launch();
+		enemy_spawn spawner = Find("Main").GetComponent<enemy_spawn>();
+		spawner.spawn_meteor(1);
+		GameObject meteor = Find("meteor_enemy(Clone)");
+		Assert.Equal(-6, meteor.transform.position.x, 3);
+		Assert.Equal(Ship.transform.position.y + 8, meteor.transform.position.y, 3);
+		Do("wait 0.1");
+		float speed = meteor.rigidbody2D.velocity.x;
+		Do("wait 0.1");
+		Assert.True(meteor.rigidbody2D.velocity.x > speed && speed > 0);
+
+		spawner.spawn_bird(0);
+		GameObject bird = Engine.Objects.Last(g => g.name == "bird_enemy(Clone)");
+		Assert.Equal(Ship.transform.position.y + 20, bird.transform.position.y, 3);
+		bird.transform.position = new Vector3(0, bird.transform.position.y, 1);
+		Do("wait 0.02");
+		bird.transform.position = new Vector3(9, bird.transform.position.y, 1);
+		Do("wait 0.02");
+		Assert.False(bird);
+		Assert.Single(Engine.Objects, g => g.name == "bird_enemy(Clone)");
+
+		Find("enemy_spawn_1").GetComponent<enemy_spawn_1>().spawn = true;
+		Find("spawn_items").GetComponent<spawn_items>().generate = true;
+		Do("wait 0.1");
+		Assert.Single(Engine.Objects, g => g.name == "enemy_1(Clone)");
+		Assert.Single(Engine.Objects, g => g.name == "fuel_item(Clone)");
+	}
+
+	[Fact]
+	public void Pickups_give_back_fuel_and_health_and_bounds_hold_the_ship()
+	{
+		Launch();
+		Gauges.fuel_needle.currentValue = 80;
+		Gauges.health_needle.currentValue = 80;
+		GameObject fuel = Find("fuel_item"), health = Find("health_item");
+		float fuel_y = fuel.transform.position.y;
+		Ship.transform.position = fuel.transform.position;
+		Do("wait 0.02");
+		Assert.Equal(48, Gauges.fuel_needle.currentValue, 1);
+		Assert.Equal(fuel_y + 45, fuel.transform.position.y, 3);
+		Ship.transform.position = health.transform.position;
+		Do("wait 0.02");
+		Assert.Equal(56, Gauges.health_needle.currentValue, 1);
+		Ship.transform.position = new Vector3(0, fuel.transform.position.y + 8.5f, 0);
+		Do("wait 0.02");
+		Assert.Equal(Ship.transform.position.y + 35, fuel.transform.position.y, 0);
+
+		Ship.transform.position = new Vector3(0, Camera.main.transform.position.y + 8.6f, 0);
+		Do("wait 0.02");
+		Assert.Equal(-2, Ship.rigidbody2D.velocity.y, 3);
+		Ship.transform.position = new Vector3(5, 0, 0);
+		Do("wait 0.02");
+		Assert.True(Ship.transform.position.x < -3);
+	}
+
+	[Fact]
+	public void HUD_shows_the_frame_rate_needles_and_sprite_mouse_events()
+	{
+		Launch();
+		Assert.Contains("FPS :50", Engine.Labels);
+		Gauges.health_needle.currentValue = 50;
+		Do("wait 0.02");
+		Assert.Equal(90, Gauges.health_needle.rotation, 3);
+		Do("tap fuel_needle");
+		Assert.Contains("log: bloke mousedown", lines);
+		Assert.Contains("log: bloke mouseup", lines);
+		Do("tap launch_button");
+		Assert.Equal(Mathf.InverseLerp(0.5f, Screen.width, 360), Find("test_sprite").renderer.material.floats["_Cutoff"], 3);
+	}
 }
