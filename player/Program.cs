@@ -37,7 +37,7 @@ public static class Player
 			Vector2 at = default(Vector2);
 			foreach (GameObject o in Engine.Objects.Where(o => o.name == w[1]))
 				if (OnScreen(o, out at)) { g = o; break; }
-			if (g == null) { Console.WriteLine((Engine.Find(w[1]) == null ? "no active object to touch: " : "not on the screen: ") + w[1]); return true; }
+			if (g == null) { Console.WriteLine((GameObject.Find(w[1]) == null ? "no active object to touch: " : "not on the screen: ") + w[1]); return true; }
 			Engine.Touch(at, TouchPhase.Began);
 			Engine.Frame();
 			if (w[0] == "hold")

@@ -40,7 +40,7 @@ public abstract class Play : IDisposable
 	}
 
 	protected static int Menu { get { return Camera.main.GetComponent<MenuDisabler>().current_menu; } }
-	protected static GameObject Find(string name) { return Engine.Find(name); }
+	protected static GameObject Find(string name) { return GameObject.Find(name); }
 
 	public void Dispose() { File.Delete(prefs); }
 }

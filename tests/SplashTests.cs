@@ -11,9 +11,9 @@ public class SplashTests : Play
 		Do("wait 3");
 		Assert.Equal(1, PlayerPrefs.GetInt("FirstPlay"));
 		Assert.Equal(1, PlayerPrefs.GetInt("#Played"));
-		Animation logo = Engine.Find("logo").animation;
+		Animation logo = GameObject.Find("logo").animation;
 		Assert.Equal(1, logo.played.Count(clip => clip == "logo_rotate"));
-		Assert.Equal("slice_2", Engine.Find("small_slice").animation.lastPlayed);
+		Assert.Equal("slice_2", GameObject.Find("small_slice").animation.lastPlayed);
 		Assert.Equal("Splash", Application.loadedLevelName);
 
 		Do("wait 0.6");
@@ -32,6 +32,6 @@ public class SplashTests : Play
 	{
 		Engine.Load("Splash");
 		Do("wait 0.5");
-		Assert.DoesNotContain("logo_rotate", Engine.Find("logo").animation.played);
+		Assert.DoesNotContain("logo_rotate", GameObject.Find("logo").animation.played);
 	}
 }

@@ -163,12 +163,10 @@ namespace UnityEngine
 		public float volume = 1;
 		public bool isPlaying;
 		public int plays;
-		public AudioClip lastOneShot;
 
 		public void Play() { isPlaying = true; plays++; }
 		public void Stop() { isPlaying = false; }
-		public void PlayOneShot(AudioClip sound) { lastOneShot = sound; plays++; }
-		public static int pointPlays;
-		public static void PlayClipAtPoint(AudioClip sound, Vector3 position) { pointPlays++; }
+		public void PlayOneShot(AudioClip sound) { plays++; }
+		public static void PlayClipAtPoint(AudioClip sound, Vector3 position) { }
 	}
 }

@@ -9,7 +9,7 @@ namespace UnityEngine
 	{
 		public float mass = 1, gravityScale = 1, angularVelocity;
 		public Vector2 velocity;
-		public bool fixedAngle, isKinematic;
+		public bool fixedAngle;
 		Vector2 force;
 		float torque;
 
@@ -19,7 +19,6 @@ namespace UnityEngine
 
 		internal void Integrate(float dt)
 		{
-			if (isKinematic) return;
 			velocity = velocity + force / mass * dt + new Vector2(0, -9.81f * gravityScale * dt);
 			angularVelocity += torque / mass * dt;
 			force = new Vector2(0, 0);

@@ -32,7 +32,6 @@ namespace UnityEngine
 
 		public static int GetInt(string key) { Ensure(); int v; return values.TryGetValue(key, out v) ? v : 0; }
 		public static void SetInt(string key, int value) { Ensure(); values[key] = value; Save(); }
-		public static bool HasKey(string key) { Ensure(); return values.ContainsKey(key); }
 		public static void DeleteAll() { values = new Dictionary<string, int>(); Save(); }
 	}
 
@@ -58,15 +57,12 @@ namespace UnityEngine
 		public Vector2 mousePosition;
 	}
 
-	public class GUIStyle { }
-
 	public static class GUI
 	{
 		internal static List<string> labels = new List<string>(), frame = new List<string>();
 		public static int depth;
 		public static Matrix4x4 matrix = Matrix4x4.identity;
 		public static void Label(Rect position, string text) { frame.Add(text); }
-		public static void Label(Rect position, string text, GUIStyle style) { frame.Add(text); }
 		public static void DrawTexture(Rect position, Texture2D image) { }
 		public static void BeginGroup(Rect position) { }
 		public static void EndGroup() { }
