@@ -1,5 +1,6 @@
 // Stand-in for the Play Games sign-in service: a local player signs in; scores and achievement
 // progress are kept and reported (through the engine's local platform); SignOut signs out.
+// Activating again keeps the platform, and so the signed-in player.
 using UnityEngine;
 using UnityEngine.SocialPlatforms;
 
@@ -9,7 +10,7 @@ namespace GooglePlayGames
 	{
 		public static PlayGamesPlatform Activate()
 		{
-			var platform = new PlayGamesPlatform();
+			var platform = Social.Active as PlayGamesPlatform ?? new PlayGamesPlatform();
 			Social.Active = platform;
 			return platform;
 		}
