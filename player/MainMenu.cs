@@ -54,6 +54,7 @@ public static partial class Scenes
 
 	static void MainMenu()
 	{
+		GameObject services = Obj("GoogleGameServices");
 		GameObject cam = Camera();
 		GameObject main = Panel("MainMenu");
 		foreach (string menu in new[] { "about_menu", "settings_menu", "ShopMenu", "loading_menu", "exit_menu", "login_menu",
@@ -99,7 +100,7 @@ public static partial class Scenes
 
 		Add<InGameAds>(Obj("AdsManager"));
 		Add<MobileCoreManager>(Obj("MobileCoreManager"));
-		Wire(Add<GoogleGameServices>(Obj("GoogleGameServices")), menuNames);
+		Wire(Add<GoogleGameServices>(services), menuNames);
 		Wire(Add<shop_inappbilling>(Obj("GoogleInAppBilling")));
 		GameObject song = Sound("BackgroundSong");
 		Add<BackgroundAudio>(song);

@@ -132,18 +132,21 @@ public class MainMenuTests : Play
 	[Fact]
 	public void Sign_in_posts_scores_and_signed_out_screens_ask_for_sign_in()
 	{
-		Open("MainMenu", ("#Played", 4), ("GoogleGameServices", 1));
+		Open("MainMenu", ("#Played", 4), ("DontAskForSignIn", 1));
+		Assert.Equal(0, Menu);
 		Do("tap leaderboards_button", "wait 1");
 		Assert.Equal(7, Menu);
 		Assert.Contains("social: leaderboards shown", lines);
 		Assert.DoesNotContain(lines, l => l.StartsWith("social: score"));
 
+		PlayerPrefs.SetInt("DontAskForSignIn", 0);
 		Do("tap later_button", "wait 1");
 		Assert.Equal(1, PlayerPrefs.GetInt("DontAskForSignIn"));
 		Assert.Equal(0, Menu);
 		Do("tap achievments_button", "wait 1", "tap signin_button", "wait 1");
 		Assert.Equal(0, Menu);
 		Assert.True(Social.localUser.authenticated);
+		Assert.Equal(1, PlayerPrefs.GetInt("GoogleGameServices"));
 		PlayerPrefs.SetInt("Coins", 120);
 		Do("tap leaderboards_button");
 		Assert.Contains("social: score 120 to LEADERBOARD_COINS_ID", lines);
