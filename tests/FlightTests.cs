@@ -4,17 +4,6 @@ using Xunit;
 
 public class FlightTests : Play
 {
-	static MainGameScript Main { get { return Find("Main").GetComponent<MainGameScript>(); } }
-	static GameObject Ship { get { return Main.spaceship; } }
-	static Gauges Gauges { get { return Find("Main").GetComponent<Gauges>(); } }
-
-	/// <summary>The Game scene with the given settings, launched and flying under the ship's own control.</summary>
-	static void Launch(params (string key, int value)[] prefs)
-	{
-		Open("Game", prefs.Concat(new[] { ("#Played", 5) }).ToArray());
-		Do("tap launch_button", "wait 3.5");
-	}
-
 	[Fact]
 	public void The_saved_ship_flies_with_stats_from_its_levels()
 	{

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -40,6 +41,16 @@ public abstract class Play : IDisposable
 	}
 
 	protected static int Menu { get { return Camera.main.GetComponent<MenuDisabler>().current_menu; } }
+	protected static MainGameScript Main { get { return Find("Main").GetComponent<MainGameScript>(); } }
+	protected static GameObject Ship { get { return Main.spaceship; } }
+	protected static Gauges Gauges { get { return Find("Main").GetComponent<Gauges>(); } }
+
+	/// <summary>The Game scene with the given settings, launched and flying under the ship's own control.</summary>
+	protected static void Launch(params (string key, int value)[] prefs)
+	{
+		Open("Game", prefs.Concat(new[] { ("#Played", 5) }).ToArray());
+		Do("tap launch_button", "wait 3.5");
+	}
 	protected static GameObject Find(string name) { return GameObject.Find(name); }
 
 	public void Dispose() { File.Delete(prefs); }

@@ -4,16 +4,6 @@ using Xunit;
 
 public class WorldTests : Play
 {
-	static MainGameScript Main { get { return Find("Main").GetComponent<MainGameScript>(); } }
-	static GameObject Ship { get { return Main.spaceship; } }
-	static Gauges Gauges { get { return Find("Main").GetComponent<Gauges>(); } }
-
-	static void Launch()
-	{
-		Open("Game", ("#Played", 5));
-		Do("tap launch_button", "wait 3.5");
-	}
-
 	/// <summary>Carries the ship up to y a unit a frame, so that everything it passes meets its trigger; nothing hits it.</summary>
 	static void MoveShip(float x, float y)
 	{

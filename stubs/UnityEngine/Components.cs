@@ -96,7 +96,6 @@ namespace UnityEngine
 		string playing;
 		AnimationState state;
 		Vector3 from;
-		internal bool unscaled;
 
 		internal override void CopyState() { clips = new Dictionary<string, AnimationClip>(clips); }
 
@@ -113,7 +112,6 @@ namespace UnityEngine
 			playing = name;
 			from = transform.localPosition;
 			state = new AnimationState { name = name, length = clip.length };
-			unscaled = false;
 			if (clip.length <= 0) Sample();
 			return true;
 		}
@@ -125,7 +123,7 @@ namespace UnityEngine
 		internal void Advance()
 		{
 			if (playing == null) return;
-			state.time += (unscaled ? Engine.Step : Time.deltaTime) * state.speed;
+			state.time += Time.deltaTime * state.speed;
 			Sample();
 		}
 
