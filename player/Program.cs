@@ -11,7 +11,7 @@ public static class Player
 		Scenes.Register();
 		Engine.Load("Splash");
 		string line;
-		while ((line = Console.ReadLine()) != null && Command(line)) { }
+		while (!Engine.quit && (line = Console.ReadLine()) != null && Command(line)) { }
 	}
 
 	static float Number(string s) { return float.Parse(s, CultureInfo.InvariantCulture); }

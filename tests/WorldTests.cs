@@ -118,7 +118,8 @@ public class WorldTests : Play
 		Find("spawn_items").GetComponent<spawn_items>().generate = true;
 		Do("wait 0.1");
 		Assert.Single(Engine.Objects, g => g.name == "enemy_1(Clone)");
-		Assert.Single(Engine.Objects, g => g.name == "fuel_item(Clone)");
+		float x = Engine.Objects.Single(g => g.name == "fuel_item(Clone)").transform.position.x;
+		Assert.True(x != 2 && Mathf.Abs(x) <= 2.5625f, "the clone's own Start places it within the screen");
 	}
 
 	[Fact]

@@ -38,9 +38,10 @@ namespace UnityEngine
 		public static float timeScale = 1;
 		public static float time, realtimeSinceStartup;
 		public static int frameCount;
-		public static float deltaTime { get { return Engine.Step * timeScale; } }
-		internal static void Advance() { time += deltaTime; realtimeSinceStartup += Engine.Step; frameCount++; }
-		internal static void Reset() { timeScale = 1; time = realtimeSinceStartup = 0; frameCount = 0; }
+		public static float deltaTime { get; private set; } = Engine.Step;
+		/// <summary>A frame begins: its delta is fixed for the whole frame, and time already counts it, as in Unity.</summary>
+		internal static void Begin() { deltaTime = Engine.Step * timeScale; time += deltaTime; realtimeSinceStartup += Engine.Step; frameCount++; }
+		internal static void Reset() { timeScale = 1; deltaTime = Engine.Step; time = realtimeSinceStartup = 0; frameCount = 0; }
 	}
 
 	public class Camera : Behaviour

@@ -153,6 +153,7 @@ namespace UnityEngine
 	public class MonoBehaviour : Behaviour
 	{
 		internal bool awoken, started;
+		internal override void CopyState() { awoken = started = false; }
 		public static void print(object message) { Debug.Log(message); }
 		public void StartCoroutine(IEnumerator routine) { Engine.StartCoroutine(this, routine); }
 	}

@@ -40,7 +40,7 @@ namespace UnityEngine
 		public static string loadedLevelName;
 		public static void LoadLevel(string name) { Engine.LoadLevel(name); }
 		public static void OpenURL(string url) { Engine.Report("url: " + url); }
-		public static void Quit() { Engine.Report("quit"); }
+		public static void Quit() { Engine.Report("quit"); Engine.quit = true; }
 	}
 
 	public static class Debug
