@@ -63,9 +63,9 @@ public class Gauges : MonoBehaviour {
 	// Update is called once per frame
 	void Update () 
 	{ 
-		// Fuel burn and distance update only while climbing. Speed updates always and reads
-		// negative when falling.
-		if(Spaceship.rigidbody2D.velocity.y > 0)
+		// Fuel burn and distance update only while climbing and time runs (not while paused).
+		// Speed updates always and reads negative when falling.
+		if(Spaceship.rigidbody2D.velocity.y > 0 && Time.timeScale > 0)
 		{
 			fuelgauge();
 			distance();

@@ -9,9 +9,7 @@ public class GoogleGameServices : MonoBehaviour {
 	// Use this for initialization
 	void Awake() 
 	{
-		// Survives scene loads. Activate makes Play Games the Social.Active platform, which the
-		// SignOut cast relies on.
-		DontDestroyOnLoad (gameObject);
+		// Activate makes Play Games the Social.Active platform, which the SignOut cast relies on.
 		PlayGamesPlatform.Activate ();
 	}
 

@@ -137,6 +137,10 @@ public class FlightTests : Play
 		Launch(("Coins", 10));
 		Do("tap pause_button", "wait 1");
 		Assert.Equal(0, Time.timeScale);
+		float fuel = Gauges.fuel_needle.currentValue;
+		Do("wait 1");
+		Assert.True(Ship.rigidbody2D.velocity.y > 0);
+		Assert.Equal(fuel, Gauges.fuel_needle.currentValue);
 		Assert.Equal(0, Find("pause_menu").transform.position.y, 3);
 		Do("tap leaderboards_button", "tap ok_getcoin_button");
 		Assert.Contains("social: leaderboards shown", lines);

@@ -155,6 +155,17 @@ public class MainMenuTests : Play
 	}
 
 	[Fact]
+	public void Back_from_a_flight_signed_out_leaderboards_still_bring_the_sign_in_menu_down()
+	{
+		Open("MainMenu", ("#Played", 4), ("DontAskForSignIn", 1));
+		Do("tap play_button", "wait 5", "tap pause_button", "wait 1", "tap menu_button", "wait 2", "tap leaderboards_button", "wait 1");
+		Assert.Equal(7, Menu);
+		Do("tap signin_button", "wait 1");
+		Assert.True(Social.localUser.authenticated);
+		Assert.Equal(0, Menu);
+	}
+
+	[Fact]
 	public void Coins_text_follows_the_saved_coins()
 	{
 		Open("MainMenu", ("#Played", 4), ("Coins", 250));
