@@ -148,6 +148,7 @@ public static partial class Scenes
 		GameObject slider = Gui("speed_slider", null, 0.9f, 0.3f, 0.06f, 0.4f);
 		Clip(slider, "speed_button", 0.5f);
 		Add<DraggableGUIElement>(Gui("speed_knob", slider, 0, -0.1f, 0.08f, 0.04f, 1));
+		Add<Scaler>(Gui("speed_slider_background", null, 0, 0, 1, 1, -1));
 
 		GameObject gui = Obj("game_gui");
 		GameButton<pause_menu_gui>("pause_button", gui, 0.9f, 0.95f);

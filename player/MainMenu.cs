@@ -145,7 +145,9 @@ public static partial class Scenes
 		Buttons<shop_menu_gui>(shop, "back_shop_button", "rockets_button", "upgrade_button", "paint_button", "previousship_button",
 			"nextship_button", "buy_ship_button", "watchad_button");
 		Add<morecoins_gui>(Button("morecoins_button", shop, 0.5f, 0.24f));
-		Buttons<upgrades_gui>(shop, 0.85f, "engine_button", "handling_button", "durability_button", "fuel_button");
+		// Above garage_logo, which Scaler lays over 0.36 to 0.64 of the height in front of them.
+		string[] upgrade = { "engine_button", "handling_button", "durability_button", "fuel_button" };
+		for (int i = 0; i < upgrade.Length; i++) Add<upgrades_gui>(Button(upgrade[i], shop, 0.85f, 0.87f - 0.07f * i));
 		garage_selectship garage = Wire(Add<garage_selectship>(shop), "locked_upgrades_bg", "locked_upgrade_bg", "ship_specs", "Ship_specs", "upgrades_button", "Upgrades Button");
 		garage.ship_prices = new[] { "0", "500", "1000", "2000", "3500", "5000", "7500", "10000", "15000", "20000" };
 		Wire(Add<ship_specs>(shop), menuNames);

@@ -81,6 +81,8 @@ public static class Player
 		foreach (GameObject g in Engine.Objects.Where(o => o.guiText != null && o.guiText.enabled))
 			Console.WriteLine("text " + g.name + ": " + g.guiText.text.Replace("\n", "\\n"));
 		foreach (string label in Engine.Labels) Console.WriteLine("label: " + label);
+		foreach (Sprite2D s in Engine.Objects.Select(o => o.GetComponent<Sprite2D>()).Where(s => s != null && s.enabled))
+			Console.WriteLine("gauge " + s.name + ": " + s.currentValue.ToString("0.##", CultureInfo.InvariantCulture));
 		foreach (var p in PlayerPrefs.All) Console.WriteLine("pref " + p.Key + ": " + p.Value);
 	}
 }

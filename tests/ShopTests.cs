@@ -193,9 +193,10 @@ public class ShopTests : Play
 	public void Old_ship_selector_and_upgrade_button_feedback()
 	{
 		Shop(0);
-		Do("tap engine_button");
+		Do("tap engine_button", "tap fuel_button");
 		Assert.Equal("button_release", Find("engine_button").animation.lastPlayed);
 		Assert.Contains("button_press", Find("engine_button").animation.played);
+		Assert.Equal(new[] { "button_press", "button_release" }, Find("fuel_button").animation.played);
 
 		Find("back_shop_button").GetComponent<shop_menu_gui>().select_ship_page.SetActive(true);
 		Find("select_ship_page").GetComponent<selectship_gui>().update_page(1);
