@@ -34,13 +34,13 @@ public static partial class Scenes
 
 	static void Buttons<T>(GameObject panel, params string[] names) where T : MonoBehaviour, new()
 	{
-		Buttons<T>(panel, 0.5f, names);
+		Buttons<T>(panel, 0.5f, 0.8f, names);
 	}
 
 	/// <summary>A column of buttons at x, from the top down.</summary>
-	static void Buttons<T>(GameObject panel, float x, params string[] names) where T : MonoBehaviour, new()
+	static void Buttons<T>(GameObject panel, float x, float top, params string[] names) where T : MonoBehaviour, new()
 	{
-		for (int i = 0; i < names.Length; i++) Add<T>(Button(names[i], panel, x, 0.8f - 0.07f * i));
+		for (int i = 0; i < names.Length; i++) Add<T>(Button(names[i], panel, x, top - 0.07f * i));
 	}
 
 	/// <summary>A container that slides sideways: "in" to x 0, "out" to x 1 (off the screen).</summary>
@@ -131,7 +131,7 @@ public static partial class Scenes
 		foreach (string bar in new[] { "engine_energybar", "handling_energybar", "fuel_energybar", "durability_energybar" })
 			Add<EnergyBar>(Obj(bar, specs, 0.8f, 0.5f));
 		GameObject upgrades = Slider("Upgrades Button", shop, 1, "upgrades_button_in", "upgrades_button_out");
-		Buttons<shop_menu_gui>(upgrades, 0.15f, "engine_upgrade_button", "handling_upgrade_button", "fuel_upgrade_button", "durability_upgrade_button");
+		Buttons<shop_menu_gui>(upgrades, 0.15f, 0.8f, "engine_upgrade_button", "handling_upgrade_button", "fuel_upgrade_button", "durability_upgrade_button");
 		foreach (string star in new[] { "engine_star", "handling_star", "fuel_star", "durability_star" })
 			Wire(Add<upgrades_star>(Gui(star, upgrades, 0.15f, 0.3f, 0.1f, 0.03f)));
 		Clip(Named("locked_upgrade_bg"), "ship_upgrades_in", 0.3f);
@@ -146,8 +146,7 @@ public static partial class Scenes
 			"nextship_button", "buy_ship_button", "watchad_button");
 		Add<morecoins_gui>(Button("morecoins_button", shop, 0.5f, 0.24f));
 		// Above garage_logo, which Scaler lays over 0.36 to 0.64 of the height in front of them.
-		string[] upgrade = { "engine_button", "handling_button", "durability_button", "fuel_button" };
-		for (int i = 0; i < upgrade.Length; i++) Add<upgrades_gui>(Button(upgrade[i], shop, 0.85f, 0.87f - 0.07f * i));
+		Buttons<upgrades_gui>(shop, 0.85f, 0.87f, "engine_button", "handling_button", "durability_button", "fuel_button");
 		garage_selectship garage = Wire(Add<garage_selectship>(shop), "locked_upgrades_bg", "locked_upgrade_bg", "ship_specs", "Ship_specs", "upgrades_button", "Upgrades Button");
 		garage.ship_prices = new[] { "0", "500", "1000", "2000", "3500", "5000", "7500", "10000", "15000", "20000" };
 		Wire(Add<ship_specs>(shop), menuNames);
