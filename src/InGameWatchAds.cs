@@ -22,7 +22,7 @@ public class InGameWatchAds : MonoBehaviour {
     /// The Vungle events are static, so handlers added here are removed in OnDisable to stop
     /// callbacks reaching a disabled object.
     /// </summary>
-    void Awake() {
+    void OnEnable() {
     VungleAndroidManager.onAdStartEvent += onAdStartEvent;
     VungleAndroidManager.onAdEndEvent += onAdEndEvent;
     VungleAndroidManager.onCachedAdAvailableEvent += onCachedAdAvailableEvent;

@@ -435,9 +435,11 @@ public class MainGameScript : MonoBehaviour
 		Camera.main.GetComponent<CameraControl>().move_camera = true;
 		spaceship.GetComponent<RespawnObjectLoops>().respawn_background = true;
         spaceship.SetActive(true);
-		// Undoes the 0.65 gravity and the velocity given at game over.
+		// Undoes the 0.65 gravity, the velocity, the spin and the mute given at game over.
 		spaceship.rigidbody2D.gravityScale = 0;
 		spaceship.rigidbody2D.velocity = new Vector3(0,0,0);
+		spaceship.rigidbody2D.angularVelocity = 0;
+		spaceship.audio.mute = false;
 		thrust.emit = true;
 		// Places the ship 2.5 units below the camera, upright.
 		spaceship.transform.position = new Vector3(0f,Camera.main.transform.position.y-2.5f,spaceship.transform.position.z);

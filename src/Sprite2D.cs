@@ -128,7 +128,7 @@ public class Sprite2D : MonoBehaviour
 		{
 			setScale();
 			setPivot();
-			if (posToObj != null && positionTo == 1)
+			if (posToObj != null && positionTo == 1 && !posToObj.GetComponent<Sprite2D>().ready)
 			{
 				posToObj.GetComponent<Sprite2D>().onReady += delegate {
 						setPosition();
@@ -365,12 +365,18 @@ public class Sprite2D : MonoBehaviour
 		else if (rotation < minRotation) rotation = minRotation;
 		
 		// value rotation
-		if (currentValue >= 0 && currentValue < 100)
+		if (currentValue >= 0 && currentValue <= 100)
 			rotation = minRotation + ((maxRotation - minRotation) / 100) * currentValue;
 		else if (currentValue < 0)
+		{
 			currentValue = 0;
+			rotation = minRotation;
+		}
 		else if (currentValue > 100)
+		{
 			currentValue = 100;
+			rotation = maxRotation;
+		}
 					
 	    // drawing
 	    GUI.depth = index;

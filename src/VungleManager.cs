@@ -15,9 +15,10 @@ public class VungleManager : MonoBehaviour {
 	
 	
 	/// <summary>
-	/// Handlers are attached in Awake so they are in place before Start initialises the SDK.
+	/// Handlers are attached in OnEnable so they are in place before Start initialises the SDK, and
+	/// removed in OnDisable so that no event reaches an object that is off or destroyed.
 	/// </summary>
-	void Awake()
+	void OnEnable()
 	{
 		VungleAndroidManager.onAdStartEvent += onAdStartEvent;
 		VungleAndroidManager.onAdEndEvent += onAdEndEvent;
@@ -25,6 +26,14 @@ public class VungleManager : MonoBehaviour {
 		VungleAndroidManager.onVideoViewEvent += onVideoViewEvent;
 		
 		
+	}
+	
+	void OnDisable()
+	{
+		VungleAndroidManager.onAdStartEvent -= onAdStartEvent;
+		VungleAndroidManager.onAdEndEvent -= onAdEndEvent;
+		VungleAndroidManager.onCachedAdAvailableEvent -= onCachedAdAvailableEvent;
+		VungleAndroidManager.onVideoViewEvent -= onVideoViewEvent;
 	}
 	
 

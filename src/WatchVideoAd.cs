@@ -33,7 +33,7 @@ public class WatchVideoAd : MonoBehaviour {
     /// <summary>
     /// These subscriptions are paired with the removals in OnDisable.
     /// </summary>
-    void Awake()
+    void OnEnable()
     {
         VungleAndroidManager.onAdStartEvent += onAdStartEvent;
         VungleAndroidManager.onAdEndEvent += onAdEndEvent;

@@ -47,12 +47,17 @@ public class airplane_behaviour : MonoBehaviour {
 	
 	// function that is called every time this game object is instantiated.
 	void OnEnable() {
+		// Set here, not in Start, because OnEnable runs first on the first activation.
+		// Top-right corner of the view in world units. -screenCord.x is used as the left edge,
+		// which holds only while the camera is centred on x = 0.
+		screenCord = Camera.main.ScreenToWorldPoint (new Vector3 (Camera.main.pixelWidth, Camera.main.pixelHeight, Camera.main.nearClipPlane));
+		// Half the sprite width, so the plane is recycled only once it is fully outside the view.
+		// For example, screenCord.x 5 and width 2 recycle past x 6 or -6.
+		change_pos = gameObject.GetComponent<SpriteRenderer>().renderer.bounds.size.x/2;
 		// Looked up here rather than in Start because OnEnable runs first, and setAirplane below
 		// already reads main_script.distance_metric.
 		main_script = GameObject.Find("Main").GetComponent<MainGameScript>();
 		
-		// OnEnable runs before Start on the first activation, so screenCord is still zero here and
-		// x comes out as 0. Later enables spread x across the screen width.
 		transform.position = new Vector3(Random.Range(-screenCord.x, screenCord.x), transform.position.y, start_position.z);
 		start_position = transform.position;
 		start_localscale = transform.localScale;
@@ -69,12 +74,6 @@ public class airplane_behaviour : MonoBehaviour {
 		
 		meters_script = GameObject.Find("Main").GetComponent<Gauges>();
 		
-		// Top-right corner of the view in world units. -screenCord.x is used as the left edge,
-		// which holds only while the camera is centred on x = 0.
-		screenCord = Camera.main.ScreenToWorldPoint (new Vector3 (Camera.main.pixelWidth, Camera.main.pixelHeight, Camera.main.nearClipPlane));
-		// Half the sprite width, so the plane is recycled only once it is fully outside the view.
-		// For example, screenCord.x 5 and width 2 recycle past x 6 or -6.
-		change_pos = gameObject.GetComponent<SpriteRenderer>().renderer.bounds.size.x/2;
 		dangerSign_size = dangersign_prefab.GetComponent<SpriteRenderer>().renderer.bounds.size.x/2;
 	}
 	

@@ -42,8 +42,10 @@ public class balloon_behaviour : MonoBehaviour {
 	
 	// function that is called every time this game object is instantiated.
 	void OnEnable() {
-		// The range includes the half-width margin on each side. On the first activation Start has
-		// not run yet, so both bounds are zero and x is 0.
+		// Set here, not in Start, because OnEnable runs first on the first activation.
+		screenCord = Camera.main.ScreenToWorldPoint (new Vector3 (Camera.main.pixelWidth, Camera.main.pixelHeight, Camera.main.nearClipPlane));
+		change_pos = gameObject.GetComponent<SpriteRenderer>().renderer.bounds.size.x/2;
+		// The range includes the half-width margin on each side.
 		transform.position = new Vector3(Random.Range(-screenCord.x - change_pos, screenCord.x + change_pos), transform.position.y, start_position.z);
 		start_position = transform.position;
 		
@@ -62,8 +64,6 @@ public class balloon_behaviour : MonoBehaviour {
 		
 		balloon_sprite_renderer = gameObject.GetComponent<SpriteRenderer>();
 		
-		screenCord = Camera.main.ScreenToWorldPoint (new Vector3 (Camera.main.pixelWidth, Camera.main.pixelHeight, Camera.main.nearClipPlane));
-		change_pos = gameObject.GetComponent<SpriteRenderer>().renderer.bounds.size.x/2;
 		dangerSign_size = dangersign_prefab.GetComponent<SpriteRenderer>().renderer.bounds.size.x/2;
 	}
 

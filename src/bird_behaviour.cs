@@ -42,6 +42,9 @@ public class bird_behaviour : MonoBehaviour {
 	
 	// function that is called every time this game object is instantiated.
 	void OnEnable() {
+		// Set here, not in Start, because OnEnable runs first on the first activation.
+		screenCord = Camera.main.ScreenToWorldPoint (new Vector3 (Camera.main.pixelWidth, Camera.main.pixelHeight, Camera.main.nearClipPlane));
+		change_pos = gameObject.GetComponent<SpriteRenderer>().renderer.bounds.size.x/2;
 		// The height is kept from placement so that re-randomising x does not move the bird
 		// vertically.
 		start_y = transform.position.y;
@@ -51,8 +54,6 @@ public class bird_behaviour : MonoBehaviour {
 		// Must be assigned before setBird, which sets the animator speed.
 		bird_animator = gameObject.GetComponent<Animator>();
 		
-		// On the first activation Start has not run, so screenCord and change_pos are zero and x
-		// is 0.
 		transform.position = new Vector3(Random.Range(-screenCord.x - change_pos, screenCord.x + change_pos), start_y, start_position.z);
 		start_position = transform.position;
 		start_localscale = transform.localScale;
@@ -79,8 +80,6 @@ public class bird_behaviour : MonoBehaviour {
 			meters_script = GameObject.Find("Main").GetComponent<Gauges>();
 		}
 		
-		screenCord = Camera.main.ScreenToWorldPoint (new Vector3 (Camera.main.pixelWidth, Camera.main.pixelHeight, Camera.main.nearClipPlane));
-		change_pos = gameObject.GetComponent<SpriteRenderer>().renderer.bounds.size.x/2;
 		dangerSign_size = dangersign_prefab.GetComponent<SpriteRenderer>().renderer.bounds.size.x/2;
 	}
 	
@@ -142,7 +141,9 @@ public class bird_behaviour : MonoBehaviour {
 	
 	// reset physics so the bird flies straight again
 	void setbird_physics() {
-		// Restores everything OnCollisionEnter2D changes: no gravity, no spin, collider back on.
+		// Restores everything OnCollisionEnter2D changes: no gravity, no spin, collider and
+		// recycling back on.
+		can_spawn = true;
 		rigidbody2D.gravityScale = 0;
 		rigidbody2D.fixedAngle = true;
 		gameObject.GetComponent<PolygonCollider2D>().enabled = true;

@@ -35,6 +35,9 @@ public class helicopter_behaviour : MonoBehaviour {
 	
 	// function that is called every time this game object is instantiated.
 	void OnEnable() {
+		// Set here, not in Start, because OnEnable runs first on the first activation.
+		screenCord = Camera.main.ScreenToWorldPoint (new Vector3 (Camera.main.pixelWidth, Camera.main.pixelHeight, Camera.main.nearClipPlane));
+		change_pos = gameObject.GetComponent<SpriteRenderer>().renderer.bounds.size.x/2;
 		// Setup
 		transform.position = new Vector3(Random.Range(-screenCord.x - change_pos, screenCord.x + change_pos), transform.position.y, -2);
 		// start_position keeps the first random x and this y. Its y is where off_screen later
@@ -67,8 +70,6 @@ public class helicopter_behaviour : MonoBehaviour {
 		
 		change_pos = gameObject.GetComponent<SpriteRenderer>().renderer.bounds.size.x/2;
 		
-		screenCord = Camera.main.ScreenToWorldPoint (new Vector3 (Camera.main.pixelWidth, Camera.main.pixelHeight, Camera.main.nearClipPlane));
-		change_pos = gameObject.GetComponent<SpriteRenderer>().renderer.bounds.size.x/2;
 		dangerSign_size = dangersign_prefab.GetComponent<SpriteRenderer>().renderer.bounds.size.x/2;
 	}
 

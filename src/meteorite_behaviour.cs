@@ -41,6 +41,9 @@ public class meteorite_behaviour : MonoBehaviour {
 	
 	// function that is called every time this game object is instantiated.
 	void OnEnable() {
+		// Set here, not in Start, because OnEnable runs first on the first activation.
+		screenCord = Camera.main.ScreenToWorldPoint (new Vector3 (Camera.main.pixelWidth, Camera.main.pixelHeight, Camera.main.nearClipPlane));
+		change_pos = gameObject.GetComponent<SpriteRenderer>().renderer.bounds.size.x/2;
 		// Setup
 		transform.position = new Vector3(Random.Range(-screenCord.x, screenCord.x), transform.position.y, start_position.z);
 		// Only start_position.z is read later, since setMeteorite moves the meteorite to an edge
@@ -63,8 +66,6 @@ public class meteorite_behaviour : MonoBehaviour {
 		// Overwrites the value OnEnable recorded, because Start runs after the first OnEnable.
 		start_position = transform.position;
 		
-		screenCord = Camera.main.ScreenToWorldPoint (new Vector3 (Camera.main.pixelWidth, Camera.main.pixelHeight, Camera.main.nearClipPlane));
-		change_pos = gameObject.GetComponent<SpriteRenderer>().renderer.bounds.size.x/2;
 		dangerSign_size = dangersign_prefab.GetComponent<SpriteRenderer>().renderer.bounds.size.x/2;
 	}
 	

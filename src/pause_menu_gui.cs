@@ -288,7 +288,7 @@ public class pause_menu_gui : MonoBehaviour
 						
 						
 						// Authenticate returns at once and reports through the callback, so the
-						// leaderboard UI is asked for before sign-in has finished.
+						// leaderboard UI is asked for there once sign-in has finished.
 						if (!Social.localUser.authenticated) 
 						{
 													
@@ -300,11 +300,12 @@ public class pause_menu_gui : MonoBehaviour
 									// GoogleGameServices is only ever set to 1 here and never
 									// cleared when sign-in fails.
 									PlayerPrefs.SetInt("GoogleGameServices", 1);
+									Social.ShowLeaderboardUI();
 								}
 							});
 						}
-						
-						Social.ShowLeaderboardUI();
+						else
+							Social.ShowLeaderboardUI();
 
 					}
 					
@@ -324,11 +325,12 @@ public class pause_menu_gui : MonoBehaviour
 								if (success)
 								{
 									PlayerPrefs.SetInt("GoogleGameServices", 1);
+									Social.ShowAchievementsUI();
 								}
 							});
 						}
-						
-						Social.ShowAchievementsUI();
+						else
+							Social.ShowAchievementsUI();
 
 					}
 	

@@ -25,6 +25,12 @@ public class satelite_behaviour : MonoBehaviour {
     private bool once = false;
 
     void OnEnable() {
+        // Set here, not in Start, because OnEnable runs first on the first activation.
+        // World position of the top-right screen corner; its x is the right edge and its negation
+        // the left edge, which assumes a camera centred on x = 0.
+        screenCord = Camera.main.ScreenToWorldPoint(new Vector3(Camera.main.pixelWidth, Camera.main.pixelHeight, Camera.main.nearClipPlane));
+        // Half the sprite width, so the object counts as off screen only when wholly past an edge.
+        change_pos = gameObject.GetComponent<SpriteRenderer>().renderer.bounds.size.x / 2;
 
         //Generates the object
         transform.position = new Vector3(Random.Range(-screenCord.x, screenCord.x), transform.position.y, start_position.z);
@@ -45,11 +51,6 @@ public class satelite_behaviour : MonoBehaviour {
         SpaceShip = GameObject.Find("SpaceShip");
         meters_script = GameObject.Find("Main").GetComponent<Gauges>();
 
-        // World position of the top-right screen corner; its x is the right edge and its negation
-        // the left edge, which assumes a camera centred on x = 0.
-        screenCord = Camera.main.ScreenToWorldPoint(new Vector3(Camera.main.pixelWidth, Camera.main.pixelHeight, Camera.main.nearClipPlane));
-        // Half the sprite width, so the object counts as off screen only when wholly past an edge.
-        change_pos = gameObject.GetComponent<SpriteRenderer>().renderer.bounds.size.x / 2;
         dangerSign_size = dangersign_prefab.GetComponent<SpriteRenderer>().renderer.bounds.size.x / 2;
     }
 

@@ -74,6 +74,7 @@ public GameObject audio_guibutton_fx;
             // Escape does nothing while it is animating or hidden.
             if (settings_menu.transform.position.y > -0.1 && settings_menu.transform.position.y < 0.1f)
             {
+                menu_disabler.current_menu = 0;
                 settings_menu.animation.Play("menu_up");
                 main_menu.animation.Play("menu_down");
                 // A stored 0 means the key was never set, so it is treated like 1 (on); only -1
@@ -170,7 +171,7 @@ public GameObject audio_guibutton_fx;
 		//nappula ylös
         if (Input.touchCount == 1)
         {
-            // Actions fire on release over the same button, not on the initial press.
+            // Actions fire on release over the same button, and only when the press began on it.
             if (Input.GetTouch(0).phase == TouchPhase.Ended)
             {
 				if(guiTexture.HitTest(Input.GetTouch(0).position))
@@ -178,7 +179,7 @@ public GameObject audio_guibutton_fx;
 					
 					settings_menu.GetComponent<settings_menu_toggle_gui>().check();
 					
-					if(((gameObject).name) == "fx_button"){
+					if(((gameObject).name) == "fx_button" && fx_button_toggle){
 					fx_button_over.transform.position = new Vector3(fx_button_over.transform.position.x, fx_button_over.transform.position.y, 0);
 					fx_button_over.transform.parent.animation.Play("button_release");
 					
@@ -205,7 +206,7 @@ public GameObject audio_guibutton_fx;
 					fx_button_toggle = false;
 					}
 					
-					if(((gameObject).name) == "sound_button"){
+					if(((gameObject).name) == "sound_button" && sound_button_toggle){
 					sound_button_over.transform.position = new Vector3(sound_button_over.transform.position.x, sound_button_over.transform.position.y, 0);
 					sound_button_over.transform.parent.animation.Play("button_release");
 					
@@ -225,7 +226,7 @@ public GameObject audio_guibutton_fx;
 					sound_button_toggle = false;
 					}
 					
-					if(((gameObject).name) == "game_control_button"){
+					if(((gameObject).name) == "game_control_button" && game_control_button_toggle){
 					game_control_button_over.transform.position = new Vector3(game_control_button_over.transform.position.x, game_control_button_over.transform.position.y, 0);
 					game_control_button_over.transform.parent.animation.Play("button_release");
 					
@@ -246,7 +247,7 @@ public GameObject audio_guibutton_fx;
 					game_control_button_toggle = false;
 					}
 					
-					if(((gameObject).name) == "distance_change_button"){
+					if(((gameObject).name) == "distance_change_button" && distance_change_button_toggle){
 					distance_change_button_over.transform.position = new Vector3(distance_change_button_over.transform.position.x, distance_change_button_over.transform.position.y, 0);
 					distance_change_button_over.transform.parent.animation.Play("button_release");
 					if(PlayerPrefs.GetInt("Volume_Music") == 1 || PlayerPrefs.GetInt("Volume_Music") == 0){
@@ -262,7 +263,7 @@ public GameObject audio_guibutton_fx;
 					distance_change_button_toggle = false;
 					}
 					
-					if(((gameObject).name) == "reset_game_button"){
+					if(((gameObject).name) == "reset_game_button" && reset_game_button_toggle){
 					// Reset screen is menu 11, settings 4 and the main menu 0; these must match
 					// the numbers MenuDisabler uses.
 					menu_disabler.current_menu = 11;
@@ -280,7 +281,7 @@ public GameObject audio_guibutton_fx;
 					reset_game_button_toggle = false;
 					}
 					
-					if(((gameObject).name) == "back_settings_button"){
+					if(((gameObject).name) == "back_settings_button" && back_settings_button_toggle){
 					menu_disabler.current_menu = 0;
 					back_settings_button_over.transform.position = new Vector3(back_settings_button_over.transform.position.x, back_settings_button_over.transform.position.y, 0);
 					back_settings_button_over.transform.parent.animation.Play("button_release");
@@ -294,7 +295,7 @@ public GameObject audio_guibutton_fx;
 					back_settings_button_toggle = false;
 					}
 					
-					if(((gameObject).name) == "disable_ads_button"){
+					if(((gameObject).name) == "disable_ads_button" && disable_ads_button_toggle){
 					disable_ads_button_over.transform.position = new Vector3(disable_ads_button_over.transform.position.x, disable_ads_button_over.transform.position.y, 0);
 					disable_ads_button_over.transform.parent.animation.Play("button_release");
 					
@@ -311,7 +312,7 @@ public GameObject audio_guibutton_fx;
 					disable_ads_button_toggle = false;
 					}
 					
-					if(((gameObject).name) == "yes_reset_button"){
+					if(((gameObject).name) == "yes_reset_button" && yes_reset_button_toggle){
 					yes_reset_button_toggle = false;
 					yes_reset_button_over.transform.position = new Vector3(yes_reset_button_over.transform.position.x, yes_reset_button_over.transform.position.y, 0);
 					yes_reset_button_over.transform.parent.animation.Play("button_release");
@@ -328,7 +329,7 @@ public GameObject audio_guibutton_fx;
 					settings_menu.animation.Play("menu_down");
 					
 					}
-					if(((gameObject).name) == "no_reset_button"){
+					if(((gameObject).name) == "no_reset_button" && no_reset_button_toggle){
 					no_reset_button_toggle = false;
 					no_reset_button_over.transform.position = new Vector3(no_reset_button_over.transform.position.x, no_reset_button_over.transform.position.y, 0);
 					no_reset_button_over.transform.parent.animation.Play("button_release");

@@ -80,6 +80,7 @@ public class shop_menu_gui : MonoBehaviour
 				// including mid-animation, the key is ignored.
 				if(shop_menu.transform.position.y == 0)
 				{
+					menu_disabler.current_menu = 0;
 					shop_menu.animation.Play("menu_up");
 					garage_selectship_script.exit_garage_menu();
 					main_menu.animation.Play("menu_down");

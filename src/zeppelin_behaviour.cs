@@ -29,6 +29,9 @@ public class zeppelin_behaviour : MonoBehaviour {
     private bool once = false;
 
     void OnEnable() {
+        // Set here, not in Start, because OnEnable runs first on the first activation.
+        screenCord = Camera.main.ScreenToWorldPoint(new Vector3(Camera.main.pixelWidth, Camera.main.pixelHeight, Camera.main.nearClipPlane));
+        change_pos = gameObject.GetComponent<SpriteRenderer>().renderer.bounds.size.x / 2;
 
         //Generates the object
         transform.position = new Vector3(Random.Range(-screenCord.x - change_pos, screenCord.x + change_pos), transform.position.y, start_position.z);
@@ -49,8 +52,6 @@ public class zeppelin_behaviour : MonoBehaviour {
         SpaceShip = GameObject.Find("SpaceShip");
         meters_script = GameObject.Find("Main").GetComponent<Gauges>();
 
-        screenCord = Camera.main.ScreenToWorldPoint(new Vector3(Camera.main.pixelWidth, Camera.main.pixelHeight, Camera.main.nearClipPlane));
-        change_pos = gameObject.GetComponent<SpriteRenderer>().renderer.bounds.size.x / 2;
         dangerSign_size = dangersign_prefab.GetComponent<SpriteRenderer>().renderer.bounds.size.x / 2;
     }
 
