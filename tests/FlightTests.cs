@@ -112,6 +112,9 @@ public class FlightTests : Play
 	public void Continue_after_a_video_resumes_once_and_pays_only_the_difference()
 	{
 		Launch(("Coins", 0));
+		GameObject watch = Find("InGameWatchAds");
+		watch.SetActive(false);
+		watch.SetActive(true);
 		Do("wait 2");
 		Gauges.fuel_needle.currentValue = 100;
 		Do("wait 1", "tap continue_button", "wait 1");

@@ -30,6 +30,8 @@ public class ShopTests : Play
 		Do("tap back_shop_button", "wait 1");
 		Assert.Equal(0, Menu);
 		Assert.Equal(0, Find("MainMenu").transform.position.y, 3);
+		Do("tap shop_button", "wait 1", "back", "wait 1");
+		Assert.Equal(0, Menu);
 	}
 
 	[Fact]
@@ -125,13 +127,24 @@ public class ShopTests : Play
 	public void Watching_a_video_gives_500_coins_and_the_ads_menu()
 	{
 		Shop(10);
-		Do("tap watchad_button", "wait 1");
-		Assert.Equal(510, PlayerPrefs.GetInt("Coins"));
-		Assert.Equal(8, Menu);
-		Assert.NotNull(Find("ad_ok_text"));
-		Assert.Null(Find("ad_nook_text"));
-		Do("tap ok_ads_button", "wait 1");
-		Assert.Equal(2, Menu);
+		VungleManager unloaded = Find("VungleManager").GetComponent<VungleManager>();
+		AdColony.videos = false;
+		try
+		{
+			Shop(10);
+			GameObject watch = Find("WatchAd");
+			watch.SetActive(false);
+			watch.SetActive(true);
+			Do("tap watchad_button", "wait 1");
+			Assert.Equal("", unloaded.ads_status_text.guiText.text);
+			Assert.Equal(510, PlayerPrefs.GetInt("Coins"));
+			Assert.Equal(8, Menu);
+			Assert.NotNull(Find("ad_ok_text"));
+			Assert.Null(Find("ad_nook_text"));
+			Do("tap ok_ads_button", "wait 1");
+			Assert.Equal(2, Menu);
+		}
+		finally { AdColony.videos = true; }
 	}
 
 	[Fact]
@@ -182,10 +195,15 @@ public class ShopTests : Play
 
 		Do("tap disable_ads_button");
 		Assert.Contains("billing: disableads_intospace refused", lines);
-		Do("tap reset_game_button", "wait 1", "tap yes_reset_button", "wait 1");
+		Do("tap reset_game_button", "wait 1", "drag no_reset_button 0.8", "wait 1");
+		Assert.Equal(300, PlayerPrefs.GetInt("Coins"));
+		Assert.Equal(11, Menu);
+		Do("tap yes_reset_button", "wait 1");
 		Assert.Empty(PlayerPrefs.All);
 		Assert.Equal(4, Menu);
 		Do("tap back_settings_button", "wait 1");
+		Assert.Equal(0, Menu);
+		Do("tap settings_button", "wait 1", "back", "wait 1");
 		Assert.Equal(0, Menu);
 	}
 

@@ -88,6 +88,18 @@ public class WorldTests : Play
 		Assert.True(bird.activeSelf);
 		Assert.Equal(0.5f, bird.rigidbody2D.gravityScale);
 		Assert.False(bird.GetComponent<PolygonCollider2D>().enabled);
+		bird.SetActive(false);
+		bird.SetActive(true);
+		bird.transform.position = new Vector3(9, bird.transform.position.y, 1);
+		Do("wait 0.02");
+		Assert.True(Mathf.Abs(bird.transform.position.x) < 5, "the bird is sent back to an edge");
+
+		GameObject other = Engine.Objects.Last(g => g.tag == "enemy_object");
+		for (int group = 1; group < 8; group++)
+		{
+			other.transform.GetChild(group).gameObject.SetActive(true);
+			Assert.NotEqual(0, other.transform.GetChild(group).GetChild(0).position.x);
+		}
 	}
 
 	[Fact]
@@ -157,6 +169,15 @@ public class WorldTests : Play
 		Gauges.health_needle.currentValue = 50;
 		Do("wait 0.02");
 		Assert.Equal(90, Gauges.health_needle.rotation, 3);
+		Gauges.health_needle.currentValue = 120;
+		Do("wait 0.02");
+		Assert.Equal(180, Gauges.health_needle.rotation, 3);
+		Sprite2D label = new GameObject("label").AddComponent<Sprite2D>();
+		label.texture = new Texture2D(10, 10);
+		label.posToObj = Find("fuel_needle");
+		label.positionTo = 1;
+		Do("wait 0.02");
+		Assert.True(label.ready);
 		Do("tap fuel_needle");
 		Assert.Contains("log: bloke mousedown", lines);
 		Assert.Contains("log: bloke mouseup", lines);
