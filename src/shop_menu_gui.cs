@@ -27,8 +27,8 @@ public class shop_menu_gui : MonoBehaviour
 		public GameObject buy_ship_button_over;
 	
 	    /// <summary>
-	    /// Set on touch-down over this button so that a release outside it can undo the pressed
-	    /// look. A release inside acts whether or not this flag is set.
+	    /// Set on touch-down over this button: a release inside acts only with it, and a release
+	    /// outside undoes the pressed look.
 	    /// </summary>
 	    public bool rockets_button_toggle;
 	    public bool upgrade_button_toggle;
@@ -197,7 +197,7 @@ public class shop_menu_gui : MonoBehaviour
 				{
 					if(gameObject.guiTexture.HitTest(Input.GetTouch(0).position))
 					{
-						if(gameObject.name == "rockets_button")
+						if(gameObject.name == "rockets_button" && rockets_button_toggle)
 						{
 							// Tapping a tab sets it to z 10 and the other two to -15. The upgrade
 							// branch mirrors this, so the two tabs always end in opposite states.
@@ -213,7 +213,7 @@ public class shop_menu_gui : MonoBehaviour
 							}
 							rockets_button_toggle = false;				
 						}
-						if(gameObject.name == "upgrade_button")
+						if(gameObject.name == "upgrade_button" && upgrade_button_toggle)
 						{
 							rockets_button_over.transform.position = new Vector3(rockets_button_over.transform.position.x, rockets_button_over.transform.position.y, -15);
 							upgrade_button_over.transform.position = new Vector3(upgrade_button_over.transform.position.x, upgrade_button_over.transform.position.y, 10);
@@ -229,7 +229,7 @@ public class shop_menu_gui : MonoBehaviour
 						if(gameObject.name == "paint_button")
 						{
 						}
-						if(gameObject.name == "previousship_button")
+						if(gameObject.name == "previousship_button" && previousship_button_toggle)
 						{
 							previousship_button_over.transform.position = new Vector3(previousship_button_over.transform.position.x, previousship_button_over.transform.position.y, 0);
 							previousship_button_over.transform.parent.animation.Play("button_release");
@@ -240,7 +240,7 @@ public class shop_menu_gui : MonoBehaviour
 							garage_selectship_script.goto_previousship();
 							previousship_button_toggle = false;
 						}
-						if(gameObject.name == "nextship_button")
+						if(gameObject.name == "nextship_button" && nextship_button_toggle)
 						{
 							nextship_button_over.transform.position = new Vector3(nextship_button_over.transform.position.x, nextship_button_over.transform.position.y, 0);
 							nextship_button_over.transform.parent.animation.Play("button_release");
@@ -251,7 +251,7 @@ public class shop_menu_gui : MonoBehaviour
 							garage_selectship_script.goto_nextship();
 							nextship_button_toggle = false;
 						}
-						if(gameObject.name == "back_shop_button")
+						if(gameObject.name == "back_shop_button" && back_shop_button_toggle)
 						{
 							// 0 is the same value set when the main menu is brought down after
 							// sign-in, marking it as current.
@@ -278,7 +278,7 @@ public class shop_menu_gui : MonoBehaviour
 
 							main_menu.animation.Play("menu_down");
 						}
-						if(gameObject.name == "watchad_button")
+						if(gameObject.name == "watchad_button" && watch_ad_button_toggle)
 						{
 							// This highlight rests at z -5, not 0 like the other buttons. The
 							// cancel path below also uses -5, so keep the two in step.
@@ -293,7 +293,7 @@ public class shop_menu_gui : MonoBehaviour
 							watch_ad_button_toggle = false;
 							watch_ad.watch_ad();
 						}
-						if(gameObject.name == "engine_upgrade_button")
+						if(gameObject.name == "engine_upgrade_button" && engine_upgrade_button_toggle)
 						{
 							// Engine and handling clear their flag before upgrading, while fuel
 							// and durability clear it after. Nothing in between reads the flag, so
@@ -307,7 +307,7 @@ public class shop_menu_gui : MonoBehaviour
 							}
 							ship_specs_script.upgrade_engine();
 						}
-						if(gameObject.name == "handling_upgrade_button")
+						if(gameObject.name == "handling_upgrade_button" && handling_upgrade_button_toggle)
 						{
 							handling_upgrade_button_toggle = false;
 							handling_upgrade_button_over.transform.position = new Vector3(handling_upgrade_button_over.transform.position.x, handling_upgrade_button_over.transform.position.y, 0);
@@ -318,7 +318,7 @@ public class shop_menu_gui : MonoBehaviour
 							}
 							ship_specs_script.upgrade_handling();
 						}
-						if(gameObject.name == "fuel_upgrade_button")
+						if(gameObject.name == "fuel_upgrade_button" && fuel_upgrade_button_toggle)
 						{
 							fuel_upgrade_button_over.transform.position = new Vector3(fuel_upgrade_button_over.transform.position.x, fuel_upgrade_button_over.transform.position.y, 0);
 							fuel_upgrade_button_over.transform.parent.animation.Play("button_release");
@@ -329,7 +329,7 @@ public class shop_menu_gui : MonoBehaviour
 							ship_specs_script.upgrade_fuel();
 							fuel_upgrade_button_toggle = false;
 						}
-						if(gameObject.name == "durability_upgrade_button")
+						if(gameObject.name == "durability_upgrade_button" && durability_upgrade_button_toggle)
 						{
 							durability_upgrade_button_over.transform.position = new Vector3(durability_upgrade_button_over.transform.position.x, durability_upgrade_button_over.transform.position.y, 0);
 							durability_upgrade_button_over.transform.parent.animation.Play("button_release");
@@ -340,7 +340,7 @@ public class shop_menu_gui : MonoBehaviour
 							ship_specs_script.upgrade_damage();
 							durability_upgrade_button_toggle = false;
 						}
-						if(gameObject.name == "buy_ship_button")
+						if(gameObject.name == "buy_ship_button" && buy_ship_button_toggle)
 						{
 							buy_ship_button_over.transform.position = new Vector3(buy_ship_button_over.transform.position.x, buy_ship_button_over.transform.position.y, 0);
 							buy_ship_button_over.transform.parent.animation.Play("button_release");

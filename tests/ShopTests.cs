@@ -38,7 +38,9 @@ public class ShopTests : Play
 	public void Buying_a_ship_pays_for_it_or_asks_for_coins()
 	{
 		Shop(501);
-		Do("tap nextship_button", "tap buy_ship_button");
+		Do("tap nextship_button", "drag watchad_button 0.38");
+		Assert.Equal(501, PlayerPrefs.GetInt("Coins"));
+		Do("tap buy_ship_button");
 		Assert.Equal(1, PlayerPrefs.GetInt("Coins"));
 		Assert.Equal(9, PlayerPrefs.GetInt("ship_2") / 10000 % 10);
 		Assert.Equal("Bought", Find("ship_price").guiText.text);
