@@ -196,13 +196,13 @@ public class MainGameScript : MonoBehaviour
     spaceship_9.SetActive(false);
     spaceship_10.SetActive(false);
 	level = "ship_1";
-	int num = PlayerPrefs.GetInt(level);
+	int default_ship_levels = PlayerPrefs.GetInt(level);
 	base_specs = 1;
     spaceship = spaceship_1;
-	engine = (num / 1000) % 10;
-	handling = (num / 100) % 10;
-    fuel = (num / 10) % 10;
-    damage = num % 10;
+	engine = (default_ship_levels / 1000) % 10;
+	handling = (default_ship_levels / 100) % 10;
+    fuel = (default_ship_levels / 10) % 10;
+    damage = default_ship_levels % 10;
 
     break;
 	
@@ -218,13 +218,13 @@ public class MainGameScript : MonoBehaviour
     spaceship_9.SetActive(false);
     spaceship_10.SetActive(false);
 	level = "ship_1";
-	int numb = PlayerPrefs.GetInt(level);
+	int ship_1_levels = PlayerPrefs.GetInt(level);
 	base_specs = 1;
     spaceship = spaceship_1;
-	engine = (numb / 1000) % 10;
-	handling = (numb / 100) % 10;
-    fuel = (numb / 10) % 10;
-    damage = numb % 10;
+	engine = (ship_1_levels / 1000) % 10;
+	handling = (ship_1_levels / 100) % 10;
+    fuel = (ship_1_levels / 10) % 10;
+    damage = ship_1_levels % 10;
 
     break;
     
@@ -240,13 +240,13 @@ public class MainGameScript : MonoBehaviour
     spaceship_9.SetActive(false);
     spaceship_10.SetActive(false);
 	level = "ship_2";
-	int numbe = PlayerPrefs.GetInt(level);
+	int ship_2_levels = PlayerPrefs.GetInt(level);
 	base_specs = 2;
     spaceship = spaceship_2;
-	engine = (numbe / 1000) % 10;
-	handling = (numbe / 100) % 10;
-    fuel = (numbe / 10) % 10;
-    damage = numbe % 10;
+	engine = (ship_2_levels / 1000) % 10;
+	handling = (ship_2_levels / 100) % 10;
+    fuel = (ship_2_levels / 10) % 10;
+    damage = ship_2_levels % 10;
     break;
     
     case 3:
@@ -261,13 +261,13 @@ public class MainGameScript : MonoBehaviour
     spaceship_9.SetActive(false);
     spaceship_10.SetActive(false);
 	level = "ship_3";
-	int number = PlayerPrefs.GetInt(level);
+	int ship_3_levels = PlayerPrefs.GetInt(level);
 	base_specs = 3;
     spaceship = spaceship_3;
-	engine = (number / 1000) % 10;
-	handling = (number / 100) % 10;
-    fuel = (number / 10) % 10;
-    damage = number % 10;
+	engine = (ship_3_levels / 1000) % 10;
+	handling = (ship_3_levels / 100) % 10;
+    fuel = (ship_3_levels / 10) % 10;
+    damage = ship_3_levels % 10;
     break;
     
     case 4:
@@ -282,13 +282,13 @@ public class MainGameScript : MonoBehaviour
     spaceship_9.SetActive(false);
     spaceship_10.SetActive(false);
 	level = "ship_4";
-	int numbe_ = PlayerPrefs.GetInt(level);
+	int ship_4_levels = PlayerPrefs.GetInt(level);
 	base_specs = 4;
     spaceship = spaceship_4;
-	engine = (numbe_ / 1000) % 10;
-	handling = (numbe_ / 100) % 10;
-    fuel = (numbe_ / 10) % 10;
-    damage = numbe_ % 10;
+	engine = (ship_4_levels / 1000) % 10;
+	handling = (ship_4_levels / 100) % 10;
+    fuel = (ship_4_levels / 10) % 10;
+    damage = ship_4_levels % 10;
     break;
 
     case 5:
@@ -303,13 +303,13 @@ public class MainGameScript : MonoBehaviour
     spaceship_9.SetActive(false);
     spaceship_10.SetActive(false);
 	level = "ship_5";
-	int numbe1 = PlayerPrefs.GetInt(level);
+	int ship_5_levels = PlayerPrefs.GetInt(level);
 	base_specs = 5;
     spaceship = spaceship_5;
-	engine = (numbe1 / 1000) % 10;
-	handling = (numbe1 / 100) % 10;
-    fuel = (numbe1 / 10) % 10;
-    damage = numbe1 % 10;
+	engine = (ship_5_levels / 1000) % 10;
+	handling = (ship_5_levels / 100) % 10;
+    fuel = (ship_5_levels / 10) % 10;
+    damage = ship_5_levels % 10;
     break;
 
     case 6:
@@ -325,12 +325,12 @@ public class MainGameScript : MonoBehaviour
     spaceship_10.SetActive(false);
 	level = "ship_6";
     spaceship = spaceship_6;
-	int numbe12 = PlayerPrefs.GetInt(level);
+	int ship_6_levels = PlayerPrefs.GetInt(level);
 	base_specs = 6;
-	engine = (numbe12 / 1000) % 10;
-	handling = (numbe12 / 100) % 10;
-    fuel = (numbe12 / 10) % 10;
-    damage = numbe12 % 10;
+	engine = (ship_6_levels / 1000) % 10;
+	handling = (ship_6_levels / 100) % 10;
+    fuel = (ship_6_levels / 10) % 10;
+    damage = ship_6_levels % 10;
     break;
     
     case 7:
@@ -345,13 +345,13 @@ public class MainGameScript : MonoBehaviour
     spaceship_9.SetActive(false);
     spaceship_10.SetActive(false);
 	level = "ship_7";
-	int numbe123 = PlayerPrefs.GetInt(level);
+	int ship_7_levels = PlayerPrefs.GetInt(level);
 	base_specs = 7;
     spaceship = spaceship_7;
-	engine = (numbe123 / 1000) % 10;
-	handling = (numbe123 / 100) % 10;
-    fuel = (numbe123 / 10) % 10;
-    damage = numbe123 % 10;
+	engine = (ship_7_levels / 1000) % 10;
+	handling = (ship_7_levels / 100) % 10;
+    fuel = (ship_7_levels / 10) % 10;
+    damage = ship_7_levels % 10;
     break;
 
     case 8:
@@ -366,13 +366,13 @@ public class MainGameScript : MonoBehaviour
     spaceship_9.SetActive(false);
     spaceship_10.SetActive(false);
 	level = "ship_8";
-	int numbe12312 = PlayerPrefs.GetInt(level);
+	int ship_8_levels = PlayerPrefs.GetInt(level);
 	base_specs = 8;
 	spaceship = spaceship_8;
-	engine = (numbe12312 / 1000) % 10;
-	handling = (numbe12312 / 100) % 10;
-    fuel = (numbe12312 / 10) % 10;
-    damage = numbe12312 % 10;
+	engine = (ship_8_levels / 1000) % 10;
+	handling = (ship_8_levels / 100) % 10;
+    fuel = (ship_8_levels / 10) % 10;
+    damage = ship_8_levels % 10;
     break;
     
     case 9:
@@ -387,13 +387,13 @@ public class MainGameScript : MonoBehaviour
     spaceship_9.SetActive(true);
     spaceship_10.SetActive(false);
 	level = "ship_9";
-	int numbe1231 = PlayerPrefs.GetInt(level);
+	int ship_9_levels = PlayerPrefs.GetInt(level);
 	base_specs = 9;
     spaceship = spaceship_9;
-	engine = (numbe1231 / 1000) % 10;
-	handling = (numbe1231 / 100) % 10;
-    fuel = (numbe1231 / 10) % 10;
-    damage = numbe1231 % 10;
+	engine = (ship_9_levels / 1000) % 10;
+	handling = (ship_9_levels / 100) % 10;
+    fuel = (ship_9_levels / 10) % 10;
+    damage = ship_9_levels % 10;
     break;
     
     case 10:
@@ -408,13 +408,13 @@ public class MainGameScript : MonoBehaviour
     spaceship_9.SetActive(false);
     spaceship_10.SetActive(true);
 	level = "ship_10";
-	int numbe12311 = PlayerPrefs.GetInt(level);
+	int ship_10_levels = PlayerPrefs.GetInt(level);
 	base_specs = 10;
     spaceship = spaceship_10;
-	engine = (numbe12311 / 1000) % 10;
-	handling = (numbe12311 / 100) % 10;
-    fuel = (numbe12311 / 10) % 10;
-    damage = numbe12311 % 10;
+	engine = (ship_10_levels / 1000) % 10;
+	handling = (ship_10_levels / 100) % 10;
+    fuel = (ship_10_levels / 10) % 10;
+    damage = ship_10_levels % 10;
     break;
     }
     }
