@@ -38,6 +38,6 @@ public static partial class Scenes
 		Add<Rigidbody2D>(piece);
 		Add<BoxCollider2D>(piece);
 		Wire(Add<splash_animation>(piece), "logo_object", "logo").drop_fx = new AudioClip();
-		Add<asdsada>(piece);
+		Add<PushUpward>(piece);
 	}
 }

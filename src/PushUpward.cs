@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class asdsada : MonoBehaviour 
+public class PushUpward : MonoBehaviour 
 {
 
 	void Start () 
