@@ -1,6 +1,6 @@
 using UnityEngine;
 
-namespace CodeStage.AdvanecedFPSCounter.Label
+namespace CodeStage.AdvancedFPSCounter.Label
 {
 	/// <summary>
 	/// Defines available anchors for the FPS labels.
