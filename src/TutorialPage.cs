@@ -29,9 +29,9 @@ public class TutorialPage : MonoBehaviour
 	/// These flags mark that a page's voice clip has played, so Update plays each clip once per
 	/// visit. They are cleared on mute and when the tutorial closes.
 	/// </summary>
-	bool p1;
-	bool p2;
-	bool p3;
+	bool page_1_played;
+	bool page_2_played;
+	bool page_3_played;
 	
 	void Start ()
 	{
@@ -50,29 +50,29 @@ public class TutorialPage : MonoBehaviour
 				audio.Stop();
 				
 				//disable all bools
-				p1 = false;
-				p2 = false;
-				p3 = false;
+				page_1_played = false;
+				page_2_played = false;
+				page_3_played = false;
 			}
 			else
 			{
-				if(current_page == 1 && !p1)
+				if(current_page == 1 && !page_1_played)
 				{
 					// Background music drops to 0.05 under the voice and goes back to 0.3 when the
 					// tutorial closes.
 					GameObject.Find("BackgroundSong").GetComponent<AudioSource>().volume = 0.05f;
 					audio.PlayOneShot(page_1_audio);
-					p1 = true;
+					page_1_played = true;
 				}
-				if(current_page == 2 && !p2)
+				if(current_page == 2 && !page_2_played)
 				{
 					audio.PlayOneShot(page_2_audio);
-					p2 = true;
+					page_2_played = true;
 				}
-				if(current_page == 3 && !p3)
+				if(current_page == 3 && !page_3_played)
 				{
 					audio.PlayOneShot(page_3_audio);
-					p3 = true;
+					page_3_played = true;
 				}
 			}
 		}
@@ -108,9 +108,9 @@ public class TutorialPage : MonoBehaviour
 			
 			GameObject.Find ("BackgroundSong").GetComponent<AudioSource> ().volume = 0.3f;
 			
-			p1 = false;
-			p2 = false;
-			p3 = false;
+			page_1_played = false;
+			page_2_played = false;
+			page_3_played = false;
 			
 			page_1.SetActive(true);
 			page_2.SetActive(false);

@@ -60,7 +60,7 @@ public class garage_selectship : MonoBehaviour {
 		// the inspector value of current_page, not the saved ship.
 		header_manager(current_page);
 		
-		menu_disabler = Camera.main.GetComponent<MenuDisabler>() as MenuDisabler;
+		menu_disabler = Camera.main.GetComponent<MenuDisabler>();
 		// A stored value of 0 means no ship was ever saved, since PlayerPrefs.GetInt returns 0 for
 		// a missing key. In that case ship 1 is chosen and written back.
 		if(PlayerPrefs.GetInt("CurrentShip")!=0) {
@@ -77,14 +77,14 @@ public class garage_selectship : MonoBehaviour {
 	/// </summary>
 	public void goto_current_ship(){
 		ship_specs.animation.Play("ship_specs_in");
-		int a = PlayerPrefs.GetInt("CurrentShip");
+		int saved_ship = PlayerPrefs.GetInt("CurrentShip");
 		// The header is drawn with the raw saved value, before 0 is mapped to 1. With 0, no header
 		// case matches unless "ship_0" is stored, so the price text is left as it was.
-		header_manager(a);
-		if (a == 0) {a = 1;}
+		header_manager(saved_ship);
+		if (saved_ship == 0) {saved_ship = 1;}
 		// Values outside 1..10 match no case, so no ship animates and current_page is left
 		// unchanged.
-		switch(a){
+		switch(saved_ship){
 			case 1:
 				current_page = 1;
 				ship_specs_manager(1);
